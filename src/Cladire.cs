@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class Cladire : MonoBehaviour {
+
+	public bool atins;
+	bool _armType = true; // This is false when the automatic gun is used. True when the mouse is used.
+	private OTSprite sprite;
+
+
+	void Start () {
+		sprite = GetComponent<OTSprite> ();
+	}
+
+
+	void Update () {
+		// With the mouse, a click marks a hit unless Arma.waitActiveGun is set.
+		if (OT.Clicked (sprite) && !Arma.waitActiveGun && _armType)
+			atins = true;
+
+		// With the automatic gun, hovering while it fires marks a hit.
+		if (OT.Over (sprite) && ArmaAutomata.fire && !_armType)
+			atins = true;
+	}
+}
