@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMovement {
+	void Update(Transform parent);
+}

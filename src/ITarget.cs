@@ -1,0 +1,4 @@
+public interface ITarget {
+	void Update();
+	bool TargetReached();
+}
