@@ -56,8 +56,8 @@ public class Arma : MonoBehaviour {
 		{		
 			_mousePos = Input.mousePosition;
 
-			// The counter is static and shared by every Arma, and nothing in this file increments
-			// it.
+			// The counter is static and shared by every Arma; each click counts a shot.
+			_gunConuter++;
 			if(_gunConuter > guns)
 			{
 				areGuns = false;

@@ -29,6 +29,7 @@ public class Enemy : MonoBehaviour
 		
 	protected void OnDeath()
 	{	
-
+		if (Died != null)
+			Died();
 	}
 }

@@ -42,6 +42,8 @@ public class GameScreen : MonoBehaviour
 	public virtual void Update ()
 	{
 		UpdateAndroidBackButton();
+		if (AndroidBackPressed)
+			GoToPreviousScene();
 	}
 	
 	protected virtual void SetupBackground()

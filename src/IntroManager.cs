@@ -32,7 +32,7 @@ public class IntroManager : MonoBehaviour {
 		AudioSource volume = go.GetComponent<AudioSource>();
 		// Start writes 1.0 on first launch before the first Update runs, so this key exists when
 		// read; a missing key would read 0.
-		volume.volume = PlayerPrefs.GetFloat("volMuzica");
+		volume.volume = PlayerPrefs.GetFloat("musicVol");
 	}
 	// Use this for initialization
 	void Start () 
@@ -47,7 +47,7 @@ public class IntroManager : MonoBehaviour {
         {
             PlayerPrefs.SetInt("FirstLaunch", 1);
             firstLaunch = true;
-            PlayerPrefs.SetFloat("volMuzica", 1.0f);
+            PlayerPrefs.SetFloat("musicVol", 1.0f);
         }
         else
         {

@@ -12,6 +12,7 @@ public class KillAfterAnimation : MonoBehaviour
 	void Start()
 	{
 		_sprite = GetComponent <OTAnimation>();
+		StartCoroutine(Wait());
 	}
 
 	// Update is called once per frame

@@ -35,13 +35,11 @@ public class Play : MonoBehaviour {
 		if (level == 3) {
 			TrainingLevel.kills = 0;
 		}
-		// Only this branch loads a scene and restores the time scale.
 		if (level == 0 && AppLovin.HasPreloadedInterstitial ()) {
 			AppLovin.ShowInterstitial();
-			Application.LoadLevel(level);
-			PauseGame.pause = false;
-			Time.timeScale = 1;
-			return;
 		}
+		Application.LoadLevel(level);
+		PauseGame.pause = false;
+		Time.timeScale = 1;
 	}
 }

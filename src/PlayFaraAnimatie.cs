@@ -31,6 +31,7 @@ public class PlayFaraAnimatie : MonoBehaviour {
 				TrainingLevel.kills = 0;
 			}
 
+			PlayerPrefs.SetInt ("AdCount", PlayerPrefs.GetInt ("AdCount") + 1);
 			showAds ();
 
 

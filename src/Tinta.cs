@@ -97,6 +97,7 @@ public class Tinta : MonoBehaviour {
 				EndTrainig e = FindObjectOfType (typeof(EndTrainig)) as EndTrainig;
 				TrainingLevel.kills++;
 				e.scoreManager.UpdateScore (20 - TrainingLevel.kills);
+				Die ();
 			}
 
 		}

@@ -47,7 +47,7 @@ public class Zombie : Enemy
 			_armType = false;
 		}
 		if (_mov != null) {
-			transform.position = new Vector2 (rand, transform.position.y);
+			sprite.position = new Vector2 (rand, transform.position.y);
 		}
 		// 1 to 29 seconds before the first turn. Above 18 (11 of the 29 values), it starts out
 		// facing and walking the other way.
@@ -102,11 +102,11 @@ public class Zombie : Enemy
 		}
 		// Nudged 10 units back inside before turning, so it does not turn again next frame.
 		if(transform.position.x > _rightFlipPoint) {
-			transform.position = new Vector2(transform.position.x - 10, transform.position.y);
+			sprite.position = new Vector2(transform.position.x - 10, transform.position.y);
 			Flip ();
 		}
 		if(transform.position.x < _leftFlipPoint) {
-			transform.position = new Vector2(transform.position.x + 10, transform.position.y);
+			sprite.position = new Vector2(transform.position.x + 10, transform.position.y);
 			Flip ();
 		}
 		if (PauseGame.pause) {
