@@ -96,6 +96,11 @@ namespace UnityEngine
 			return null;
 		}
 
+		public T[] GetComponents<T>() where T : class
+		{
+			return components.Where(c => !c.destroyed).OfType<T>().ToArray();
+		}
+
 		public void SetActive(bool value) { activeSelf = value; }
 
 		public static GameObject Find(string name)
