@@ -204,7 +204,7 @@ public class OTTween
 	readonly object target;
 	readonly float duration;
 	readonly OTEasing easing;
-	readonly List<(PropertyInfo member, object from, object to)> members = new List<(PropertyInfo, object, object)>();
+	readonly List<(Action<object> set, object from, object to)> members = new List<(Action<object>, object, object)>();
 	float time;
 
 	public OTTween(object target, float duration, OTEasing easing)
@@ -217,8 +217,12 @@ public class OTTween
 
 	public OTTween Tween(string name, object to)
 	{
-		PropertyInfo member = target.GetType().GetProperty(name);
-		members.Add((member, member.GetValue(target), to));
+		PropertyInfo property = target.GetType().GetProperty(name);
+		FieldInfo field = target.GetType().GetField(name);
+		if (property != null)
+			members.Add((v => property.SetValue(target, v), property.GetValue(target), to));
+		else
+			members.Add((v => field.SetValue(target, v), field.GetValue(target), to));
 		return this;
 	}
 
@@ -229,7 +233,7 @@ public class OTTween
 			tween.time += Time.deltaTime;
 			float k = tween.easing.ease(Math.Min(1, tween.time / tween.duration));
 			foreach (var m in tween.members)
-				m.member.SetValue(tween.target, m.from is Vector2 a
+				m.set(m.from is Vector2 a
 					? a + ((Vector2)m.to - a) * k
 					: (object)((float)m.from + (Convert.ToSingle(m.to) - (float)m.from) * k));
 			if (tween.time >= tween.duration)

@@ -78,16 +78,16 @@ namespace UnityEngine
 			Time.deltaTime = frameTime * Time.timeScale;
 			Time.time += Time.deltaTime;
 			MouseMessages();
-			for (List<MonoBehaviour> fresh = Behaviours(false); fresh.Count > 0; fresh = Behaviours(false))
-				foreach (MonoBehaviour mb in fresh)
+			for (List<Behaviour> fresh = Behaviours(false); fresh.Count > 0; fresh = Behaviours(false))
+				foreach (Behaviour mb in fresh)
 				{
 					mb.started = true;
 					Send(mb, "Start");
 				}
 			if (Time.timeScale > 0)
-				foreach (MonoBehaviour mb in Behaviours(true))
+				foreach (Behaviour mb in Behaviours(true))
 					Send(mb, "FixedUpdate");
-			foreach (MonoBehaviour mb in Behaviours(true))
+			foreach (Behaviour mb in Behaviours(true))
 				Send(mb, "Update");
 			foreach (Coroutine co in coroutines.ToList())
 				if (co.due <= Time.time && co.frame < frameCount)
@@ -119,10 +119,10 @@ namespace UnityEngine
 			return !c.destroyed && !c.gameObject.destroyed && c.gameObject.activeSelf;
 		}
 
-		static List<MonoBehaviour> Behaviours(bool started)
+		static List<Behaviour> Behaviours(bool started)
 		{
 			return objects.Where(go => go.activeSelf && !go.destroyed)
-				.SelectMany(go => go.components.OfType<MonoBehaviour>())
+				.SelectMany(go => go.components.OfType<Behaviour>())
 				.Where(mb => mb.enabled && mb.started == started).ToList();
 		}
 

@@ -130,12 +130,11 @@ namespace UnityEngine
 	public class Behaviour : Component
 	{
 		public bool enabled = true;
+		internal bool started;
 	}
 
 	public class MonoBehaviour : Behaviour
 	{
-		internal bool started;
-
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			Coroutine co = new Coroutine { owner = this, routine = routine };
