@@ -194,6 +194,10 @@ public class JobTests
 		Assert.Equal(8, Player.score);
 		Assert.NotNull(Host.Sprite("splashom"));
 		Assert.Contains(World.All<AudioSource>(), a => a.name.StartsWith("Orthello sound M"));
+		OTSprite second = World.Create("Om3", 100, -130);
+		Host.Wait(0.3f);
+		Host.Tap(World.Pixel(second.position.x, -130));
+		Assert.Equal(0, Player.score);
 		OTSprite walker = World.Create("Om2", 1950, -130);
 		Host.Frames(1);
 		Assert.DoesNotContain(walker.GetComponent<Om>(), World.All<Om>());
@@ -203,8 +207,8 @@ public class JobTests
 	public void J8_TapHitsTheNearestTargetAtMostEveryFifthOfASecond()
 	{
 		World.Load("Survival", ("savedLevel", 3));
-		OTSprite far = World.Create("ZombieSurvival1", 0, -120);
 		OTSprite near = World.Create("ZombieSurvival2", 0, -120);
+		OTSprite far = World.Create("ZombieSurvival1", 0, -120);
 		far.position = near.position = new Vector2(0, -120);
 		near.depth = 10;
 		Host.Tap(World.Pixel(0, -120));
@@ -363,6 +367,9 @@ public class JobTests
 		Assert.Equal(new Vector2(430, 320), Host.Sprite("3").position);
 		Assert.Equal(20f, Host.Sprite("3").size.x, 3);
 		Assert.Equal(30f, Host.Sprite("3").size.y, 3);
+		Host.Sprite("ScoreSign").GetComponent<ScoreOnHUDManager>().UpdateScore(123456789);
+		Assert.Equal(200f / 11, Host.Sprite("9").size.x, 3);
+		Assert.Equal(500f - 1.5f * 200 / 11, Host.Sprite("9").position.x, 3);
 		Text text = GameObject.Find("Scor").GetComponent<Text>();
 		Player.score = 10;
 		Host.Frames(1);
