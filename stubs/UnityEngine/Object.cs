@@ -43,8 +43,6 @@ namespace UnityEngine
 				result.SetValue(found[i], i);
 			return (Object[])result;
 		}
-
-		public override string ToString() { return name; }
 	}
 
 	public sealed class GameObject : Object
@@ -66,8 +64,6 @@ namespace UnityEngine
 			if (live)
 				Engine.objects.Add(this);
 		}
-
-		public GameObject gameObject { get { return this; } }
 
 		public T AddComponent<T>() where T : Component, new()
 		{
@@ -120,7 +116,6 @@ namespace UnityEngine
 
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } }
 
 		public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
 
