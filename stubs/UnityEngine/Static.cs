@@ -85,7 +85,6 @@ namespace UnityEngine
 		public static void LoadLevel(string name) { Engine.Load(name); }
 		public static void LoadLevel(int index) { Engine.Load(Engine.buildOrder[index]); }
 		public static void LoadLevelAsync(string name) { Engine.Load(name); }
-		public static void LoadLevelAsync(int index) { Engine.Load(Engine.buildOrder[index]); }
 		public static void Quit() { Engine.QuitApplication(); }
 	}
 
@@ -100,7 +99,6 @@ namespace UnityEngine
 
 		public static float value { get { return (float)generator.NextDouble(); } }
 		public static int Range(int min, int max) { return max <= min ? min : generator.Next(min, max); }
-		public static float Range(float min, float max) { return min + (float)generator.NextDouble() * (max - min); }
 	}
 
 	public static class Debug
