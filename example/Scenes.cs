@@ -199,11 +199,12 @@ public static class Scenes
 		// Next-wave menu
 		OTSprite submit = Hidden(Sprite("SubmitScore", -200, -150, 180, 70, -4));
 		Add<LeaderboardManager>(submit).SubmitScoreButton = submit;
-		Add<Play>(Hidden(Sprite("ReturnToMenu", 0, -150, 180, 70, -4))).level = 0;
+		Add<PlayFaraAnimatie>(Hidden(Sprite("ReturnToMenu", 0, -150, 180, 70, -4))).level = 0;
 		Hidden(Sprite("PrepareForNextWave", 0, 150, 500, 80, -4));
 		Add<ActivateNextWave>(Hidden(Sprite("Next", 200, -150, 180, 70, -4)));
 
-		// Game-over menu
+		// Game-over menu, made after GameOver so that a button's restored time scale stands
+		new GameObject("GameOver").AddComponent<GameOver>();
 		OTSprite submit2 = Hidden(Sprite("SubmitScore2", -200, -150, 180, 70, -4));
 		Add<LeaderboardManager>(submit2).SubmitScoreButton = submit2;
 		Add<PlayFaraAnimatie>(Hidden(Sprite("GoToMainMenu", 0, -150, 180, 70, -4))).level = 0;
@@ -212,13 +213,16 @@ public static class Scenes
 
 		// Gun table
 		Hidden(Sprite("gunTable", 0, 0, 1000, 560, -7));
-		Hidden(Sprite("exitTable", 460, 240, 60, 60, -8));
+		// The close button keeps its input: SeeGuns only shows it.
+		OTSprite exitTable = Sprite("exitTable", 460, 240, 60, 60, -8);
+		exitTable.GetComponent<Renderer>().enabled = false;
+		Add<ExitTable>(exitTable);
+		Add<ResumeGame>(exitTable);
 		for (int i = 0; i < locks.Length; i++)
 			Hidden(Sprite(locks[i], -400 + (i % 3) * 400, 150 - (i / 3) * 150, 60, 60, -8));
 
 		// The play
 		new GameObject("KillingControl").AddComponent<KillingControl>().scoreManager = scoreManager;
-		new GameObject("GameOver").AddComponent<GameOver>();
 		new GameObject("StartGame").AddComponent<StartGame>();
 		new GameObject("ShapeControler").AddComponent<ShapeControler>();
 		Add<Spawner>(Hidden(Sprite("Spawner", 0, -1000, 1, 1)));
