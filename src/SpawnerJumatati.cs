@@ -7,7 +7,8 @@ public class SpawnerJumatati : MonoBehaviour {
 	Vector3 poz;
 	public float timer;
 	/// <summary>
-	/// Shared by every spawner; a slot set to 1 stays taken because nothing here clears it.
+	/// Shared by every spawner; a slot set to 1 stays taken until its zombie dies or is cleared at
+	/// a wave's end, and all are freed when the spawner starts.
 	/// </summary>
 	public static int[] positions = new int[8];
 	private OTSprite _sprite;
@@ -16,6 +17,7 @@ public class SpawnerJumatati : MonoBehaviour {
 
 	void Start()
 	{
+		positions = new int[8];
 		// Integer Random.Range excludes the maximum, so the wait is 1 to rate-1 seconds.
 		cnt = Random.Range(1,rate);
 	}

@@ -284,7 +284,8 @@ public class Zombie : Enemy
 	}
 
 	/// <summary>
-	/// Removes the zombie without score or kill count, leaving a puff at 0.8 of its scale.
+	/// Removes the zombie without score or kill count, leaving a puff at 0.8 of its scale. A
+	/// zombiest sprite frees its slot posNr, as in Die.
 	/// </summary>
 	public void Die2() {
 		
@@ -292,6 +293,9 @@ public class Zombie : Enemy
 		test.depth = sprite.depth;
 		test.position = new Vector2 (sprite.position.x,sprite.position.y);
 		test.size = new Vector2 (sprite.transform.localScale.x * 0.8f, sprite.transform.localScale.y * 0.8f); 
+		if (sprite.name.StartsWith ("zombiest")) {
+			SpawnerJumatati.positions[posNr] = 0;
+		}
 		Destroy (gameObject);
 	}
 	
