@@ -37,10 +37,6 @@ public class IntroManager : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		// Both volumes are reset to full on every intro load, whatever was saved.
-		SoundControl.musicVolume = 1.0f;
-		SoundControl.soundVolume = 1.0f;
-
 		 // GetInt returns 0 for a missing key, so a fresh install counts as first launch; the flag
 		 // is stored as 1, so only that session routes to training.
 		 if( PlayerPrefs.GetInt("FirstLaunch")==0)
@@ -48,6 +44,7 @@ public class IntroManager : MonoBehaviour {
             PlayerPrefs.SetInt("FirstLaunch", 1);
             firstLaunch = true;
             PlayerPrefs.SetFloat("musicVol", 1.0f);
+            PlayerPrefs.SetFloat("soundVol", 1.0f);
         }
         else
         {
