@@ -124,13 +124,13 @@ public class ArmaAutomata :  MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The || means a click starts firing unless both move flags are set.
+	/// A click starts firing only while neither move flag is set.
 	/// </summary>
 	public void mouseDown()
 	{
 		if (Input.GetMouseButtonDown (0) && fire == false && _timer < guns && top.topA == false) {
 		
-			if(RightMove.moveRight == false || LeftMove.moveLeft == false)
+			if(RightMove.moveRight == false && LeftMove.moveLeft == false)
 			{
 				fire = true;
 			}

@@ -13,6 +13,8 @@ public class Cladire : MonoBehaviour {
 
 
 	void Update () {
+		// The gun changes between waves, so the automatic gun is looked for on every frame.
+		_armType = FindObjectOfType (typeof(ArmaAutomata)) == null;
 		// With the mouse, a click marks a hit unless Arma.waitActiveGun is set.
 		if (OT.Clicked (sprite) && !Arma.waitActiveGun && _armType)
 			atins = true;
