@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using GooglePlayGames;
 using UnityEngine;
 using UnityEngine.UI;
@@ -13,6 +15,7 @@ public class JobTests
 		World.Load("Intro");
 		Assert.Equal(1, PlayerPrefs.GetInt("FirstLaunch"));
 		Assert.Equal(1f, PlayerPrefs.GetFloat("musicVol"));
+		Assert.Equal(1f, PlayerPrefs.GetFloat("soundVol"));
 		foreach (string started in new[] { "Flurry: session started", "AppLovin: initialized", "Unity Ads: initialized", "Play Games: signed in" })
 			Assert.Contains(started, World.log.ToString());
 		Host.Call("IntroManager", "StartGame");
@@ -108,6 +111,11 @@ public class JobTests
 		Assert.Equal(35, bar.origTime);
 		Assert.NotNull(Host.Sprite("s_shotgun"));
 		Assert.Equal(3, PlayerPrefs.GetInt("savedLevel"));
+		Host.Wait(37);
+		Assert.True(World.Visible("Next"));
+		Assert.Equal(4, game.indexLevel);
+		Host.Tap("ReturnToMenu");
+		Assert.Equal("Intro", Engine.scene);
 		Engine.LoadNow("Survival");
 		Host.Frames(1);
 		Assert.Equal(3, World.Find<Game>().indexLevel);
@@ -116,6 +124,7 @@ public class JobTests
 	[Fact]
 	public void J5_SpawnersFillTheirSlotsAndLevelMakesThem()
 	{
+		Array.Fill(SpawnerJumatati.positions, 1);
 		World.Load("Survival");
 		Spawner spawner = World.Find<Spawner>();
 		spawner.numberOf = 2;
@@ -128,6 +137,8 @@ public class JobTests
 		Assert.All(statics, z => Assert.Equal(1, SpawnerJumatati.positions[z.posNr]));
 		statics[0].Die();
 		Assert.Equal(0, SpawnerJumatati.positions[statics[0].posNr]);
+		World.Find<Game>().destroyAll();
+		Assert.All(SpawnerJumatati.positions, taken => Assert.Equal(0, taken));
 		World.Find<SpawnerOameni>().Spawn(2);
 		Assert.NotNull(Host.Sprite("om2"));
 		foreach (string name in new[] { "Spawner", "SpawnerJumatati", "SpawnerOameni" })
@@ -150,6 +161,8 @@ public class JobTests
 		OTSprite sprite = World.Create("ZombieSurvival2", 0, -120);
 		Zombie zombie = sprite.GetComponent<Zombie>();
 		Assert.Equal(16, sprite.depth);
+		Host.Frames(3);
+		Assert.Equal(10f, Math.Abs(sprite.position.x), 1);
 		sprite.position = new Vector2(1950, -120);
 		Host.Frames(1);
 		Assert.Equal(10, sprite.depth);
@@ -193,7 +206,7 @@ public class JobTests
 		Assert.DoesNotContain(om.GetComponent<Om>(), World.All<Om>());
 		Assert.Equal(8, Player.score);
 		Assert.NotNull(Host.Sprite("splashom"));
-		Assert.Contains(World.All<AudioSource>(), a => a.name.StartsWith("Orthello sound M"));
+		Assert.Contains(World.All<AudioSource>(), a => Regex.IsMatch(a.name, "^Orthello sound M([1-9]|10)$"));
 		OTSprite second = World.Create("Om3", 100, -130);
 		Host.Wait(0.3f);
 		Host.Tap(World.Pixel(second.position.x, -130));
@@ -220,7 +233,7 @@ public class JobTests
 		Host.Tap(World.Pixel(near.position.x, -120));
 		Host.Frames(1);
 		Assert.DoesNotContain(near.GetComponent<Zombie>(), World.All<Zombie>());
-		OTSprite hidden = World.Create("ZombieSurvival1", -900, -60);
+		OTSprite hidden = World.Create("ZombieSurvival3", -900, -60);
 		Host.Wait(0.3f);
 		Host.Tap(World.Pixel(hidden.position.x, -60));
 		Assert.Equal(10, hidden.GetComponent<Zombie>().currentHealth);
@@ -229,6 +242,16 @@ public class JobTests
 		Assert.Equal(180, gun.transform.eulerAngles.y);
 		Host.Tap(new Vector2(100, 200));
 		Assert.Equal(0, gun.transform.eulerAngles.y);
+		World.Load("Survival", ("savedLevel", 12));
+		OTSprite behind = World.Create("ZombieSurvival3", -1050, -60);
+		Host.Hold("Cladire");
+		behind.position = new Vector2(-900, -60);
+		behind.size = new Vector2(300, 120);
+		Host.Wait(0.4f);
+		Host.Release();
+		Assert.Equal(10, behind.GetComponent<Zombie>().currentHealth);
+		Host.Hold("leftClick");
+		Assert.False(ArmaAutomata.fire);
 	}
 
 	[Fact]
@@ -251,6 +274,9 @@ public class JobTests
 		Assert.False(World.Visible("ScoreSign"));
 		Assert.False(World.Visible("s_shotgun"));
 		Assert.Equal(0, PlayerPrefs.GetInt("savedLevel"));
+		Host.Tap("GoToMainMenu");
+		Assert.Equal("Intro", Engine.scene);
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]
@@ -306,6 +332,7 @@ public class JobTests
 		Host.Wait(0.2f);
 		Assert.Equal("Intro", Engine.scene);
 		Assert.Equal(0.25f, World.Sound("Intro").volume);
+		Assert.Equal(0.25f, SoundControl.musicVolume);
 	}
 
 	[Fact]
@@ -397,6 +424,11 @@ public class JobTests
 			Assert.True(World.Visible(locked));
 		foreach (string open in new[] { "lockMp5", "lockShotgun", "lockDesert" })
 			Assert.False(World.Visible(open));
+		Host.Tap("exitTable");
+		Assert.False(World.Visible("gunTable"));
+		Assert.False(World.Visible("lockUzi"));
+		Assert.True(World.Visible("HUD"));
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]

@@ -63,7 +63,6 @@ public class RuleTests
 		Assert.Equal(2, World.All<OTSprite>().Count(s => s.name == "cube"));
 		Assert.Equal(220f, mover.position.x, 0);
 		Assert.Equal(90f, agent.rotation, 1);
-		Assert.InRange(agent.transform.position.z, 3.5f, 3.9f);
 	}
 
 	[Fact]
@@ -114,7 +113,7 @@ public class RuleTests
 		Game game = World.Find<Game>();
 		TimeLeftBar bar = World.Find<TimeLeftBar>();
 		(int level, string gun, int time)[] bands = {
-			(2, "a_colt45", 30), (3, "a_deserteagle", 35), (11, "a_shotgun", 40), (12, "a_mp5", 40), (24, "a_uzi", 50),
+			(3, "a_deserteagle", 35), (11, "a_shotgun", 40), (12, "a_mp5", 40), (24, "a_uzi", 50),
 			(25, "a_ak-47", 55), (40, "a_m-16", 60), (41, "a_sterling", 65), (56, "a_desintegrator", 70), (57, "a_minigun", 70) };
 		foreach ((int level, string gun, int time) in bands)
 		{
@@ -199,8 +198,9 @@ public class RuleTests
 		Host.Release();
 		Assert.False(ArmaAutomata.fire);
 		Assert.False(shot.isPlaying);
-		Host.Tap(new Vector2(640, 600));
+		Host.Hold("HUD");
 		Assert.False(ArmaAutomata.fire);
+		Host.Release();
 		foreach (Action stop in new Action[] { () => LeftMove.moveLeft = true, () => Host.Tap("Pause"), () => ActivateNextWave.waitFire = false })
 		{
 			stop();

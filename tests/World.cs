@@ -33,7 +33,6 @@ public static class World
 		top.topA = false;
 		SoundControl.musicVolume = 1;
 		SoundControl.soundVolume = 1;
-		Array.Clear(SpawnerJumatati.positions);
 		Scenes.Register();
 		Engine.Boot(1, file);
 		Engine.LoadNow(scene);
