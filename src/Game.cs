@@ -464,7 +464,7 @@ public class Game : MonoBehaviour {
 			PlayerPrefs.SetInt("savedLevel",indexLevel);
 			PlayerPrefs.Save();
 		}else
-		if (indexLevel == 91) {
+		if (indexLevel == 57) {
 			PlayerPrefs.SetInt("savedLevel",indexLevel);
 			PlayerPrefs.Save();
 		}
