@@ -48,9 +48,8 @@ public class ArmaAutomata :  MonoBehaviour {
 		
 		mouseUp ();
 		mouseDown ();
-		// Checked every frame while the timer is over, so Wait is started again each frame until
-		// the timer is reset.
-		if(_timer > guns)
+		// Once the timer is over, Wait starts one reload; _goReload stays false until it ends.
+		if(_timer > guns && _goReload)
 		{			
 			fire = false;
 			StartCoroutine (Wait ());
@@ -184,7 +183,7 @@ public class ArmaAutomata :  MonoBehaviour {
 	{	AT.rowNumber = 0;
 		AT.totalCells = 1;
 		shot.Stop ();
-		// _goReload keeps the repeated Wait calls from starting more than one reload sound.
+		// Cleared here and set again when the reload ends, so one reload runs at a time.
 		if(_goReload)
 		{
 			OTSound reload = new OTSound (_soundReload).Play().Loop().Duration(reloadTime).Volume(SoundControl.soundVolume);

@@ -133,8 +133,8 @@ public class RuleTests
 		Assert.Equal(41, PlayerPrefs.GetInt("savedLevel"));
 		game.reset(42);
 		Assert.Equal(41, PlayerPrefs.GetInt("savedLevel"));
-		game.reset(91);
-		Assert.Equal(91, PlayerPrefs.GetInt("savedLevel"));
+		game.reset(57);
+		Assert.Equal(57, PlayerPrefs.GetInt("savedLevel"));
 	}
 
 	[Fact]
@@ -219,5 +219,7 @@ public class RuleTests
 		Host.Hold("Menu");
 		Assert.True(ArmaAutomata.fire);
 		Assert.True(shot.isPlaying);
+		Host.Wait(3.2f);
+		Assert.False(ArmaAutomata.fire);
 	}
 }
