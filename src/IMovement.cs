@@ -2,4 +2,5 @@ using UnityEngine;
 
 public interface IMovement {
 	void Update(Transform parent);
+	void FlipMovement();
 }

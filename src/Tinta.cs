@@ -73,8 +73,10 @@ public class Tinta : MonoBehaviour {
 			sprite.registerInput = true;
 		}
 
-		if (_mov != null) {
+		if (_mov is HorizontalMovement) {
 			((HorizontalMovement)_mov).Update1(transform,speed);
+		} else if (_mov != null) {
+			_mov.Update (transform);
 		}
 		if (_appe != null) {
 			_appe.Update (transform);

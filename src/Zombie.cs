@@ -54,7 +54,7 @@ public class Zombie : Enemy
 		_flipAfter = Random.Range(1, 30);
 		if(_flipAfter > 18 && _mov != null) {
 			sprite.transform.Rotate(0, 180, 0);
-			((HorizontalMovement)_mov).FlipMovement();
+			_mov.FlipMovement();
 		}
 
 		// Damage comes from the last A_ or a_ sprite found. With no such sprite, damage stays 0.
@@ -198,7 +198,7 @@ public class Zombie : Enemy
 				sprite.transform.localScale = new Vector2(sprite.transform.localScale.x * 1.15999f, sprite.transform.localScale.y * 1.192307f);
 				sprite.transform.position = new Vector2(sprite.transform.position.x, -218.6667f);
 				sprite.depth = 4;
-				((HorizontalMovement)_mov).FlipMovement();
+				_mov.FlipMovement();
 				sprite.transform.Rotate(0, 180, 0);
 
 			}
@@ -208,7 +208,7 @@ public class Zombie : Enemy
 				sprite.transform.localScale = new Vector2(sprite.transform.localScale.x * 1.1904f, sprite.transform.localScale.y * 1.1818f);
 				sprite.transform.position = new Vector2(sprite.transform.position.x, -170.6667f);
 				sprite.depth = 6;
-				((HorizontalMovement)_mov).FlipMovement();
+				_mov.FlipMovement();
 				sprite.transform.Rotate(0, 180, 0);
 			}
 
@@ -216,14 +216,14 @@ public class Zombie : Enemy
 				sprite.transform.localScale = new Vector2(sprite.transform.localScale.x * 1.2f, sprite.transform.localScale.y * 1.222f);
 				sprite.transform.position = new Vector2(sprite.transform.position.x, -160);
 				sprite.depth = 8;
-				((HorizontalMovement)_mov).FlipMovement();
+				_mov.FlipMovement();
 				sprite.transform.Rotate(0, 180, 0);
 			}
 			if(sprite.depth == 16) {
 				sprite.transform.localScale = new Vector2(sprite.transform.localScale.x * 1.34615f, sprite.transform.localScale.y * 1.285717f);
 				sprite.transform.position = new Vector2(sprite.transform.position.x, -144);
 				sprite.depth = 10;
-				((HorizontalMovement)_mov).FlipMovement();
+				_mov.FlipMovement();
 				sprite.transform.Rotate(0, 180, 0);
 			}
 			

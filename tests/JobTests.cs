@@ -194,6 +194,11 @@ public class JobTests
 		rising.GetComponent<Zombie>().Die2();
 		Assert.NotNull(Host.Sprite("puffanimation"));
 		Assert.Equal(3, Player.score);
+		OTSprite climber = OT.CreateSprite("ZombieSurvival4");
+		climber.GetComponent<Zombie>().Movement = MovementType.Vertical;
+		Host.Frames(1);
+		climber.GetComponent<Zombie>().Flip();
+		Assert.Equal(10, climber.depth);
 	}
 
 	[Fact]
@@ -452,6 +457,15 @@ public class JobTests
 			Host.Frames(1);
 			Assert.InRange(moving.position.x, -597f, 597f);
 		}
+		OTSprite lift = Scenes.Sprite("Tinta7", 0, 200, 80, 80, 5);
+		Tinta vertical = lift.gameObject.AddComponent<Tinta>();
+		vertical.Movement = MovementType.Vertical;
+		vertical.visible = true;
+		lift.gameObject.AddComponent<AnimatedTextureExtendedUV>();
+		Host.Frames(3);
+		Assert.True(lift.position.y > 200);
+		Host.Tap("Tinta7");
+		Assert.Equal(2, TrainingLevel.kills);
 		TrainingLevel.kills = 19;
 		Host.Tap("Tinta5");
 		Host.Frames(1);
