@@ -183,18 +183,19 @@ public static class Scenes
 
 		// Pause menu, with the quit question and the volume sliders
 		PauseMenu(2);
-		Add<ScrollMusic>(Hidden(Sprite("Music", -150, 20, 200, 70, -4)));
-		Add<ScrollSound>(Hidden(Sprite("Sound", 150, 20, 200, 70, -4)));
-		Add<WannaQuit>(Hidden(Sprite("Quit", 0, -80, 250, 70, -4)));
+		// Music and Sound stand at the view's x, their sliders to the right of it, one row each
+		Add<ScrollMusic>(Hidden(Sprite("Music", 0, 40, 200, 70, -4)));
+		Add<ScrollSound>(Hidden(Sprite("Sound", 0, -40, 200, 70, -4)));
+		Add<WannaQuit>(Hidden(Sprite("Quit", 0, -120, 250, 70, -4)));
 		Hidden(Sprite("AreYouSUre?", 0, 150, 400, 80, -4));
 		Add<Quit>(Hidden(Sprite("Yes", -150, 0, 150, 70, -4)));
 		Add<ContinuePlaying>(Hidden(Sprite("No", 150, 0, 150, 70, -4)));
-		Hidden(Sprite("LeftPositioner", -150, -160, 10, 10, -4));
-		Hidden(Sprite("RightPositioner", 150, -160, 10, 10, -4));
-		Hidden(Sprite("Linie1", 0, -140, 300, 10, -4));
-		Hidden(Sprite("Linie2", 0, -180, 300, 10, -4));
-		Add<DragSkullInGame>(Hidden(Sprite("Skull1", 150, -140, 40, 40, -5)));
-		Add<DragSkullInGame>(Hidden(Sprite("Skull2", 150, -180, 40, 40, -5)));
+		Hidden(Sprite("LeftPositioner", 0, 0, 10, 10, -4));
+		Hidden(Sprite("RightPositioner", 300, 0, 10, 10, -4));
+		Hidden(Sprite("Linie1", 150, 40, 300, 10, -4));
+		Hidden(Sprite("Linie2", 150, -40, 300, 10, -4));
+		Add<DragSkullInGame>(Hidden(Sprite("Skull1", 300, 40, 40, 40, -5)));
+		Add<DragSkullInGame>(Hidden(Sprite("Skull2", 300, -40, 40, 40, -5)));
 
 		// Next-wave menu
 		OTSprite submit = Hidden(Sprite("SubmitScore", -200, -150, 180, 70, -4));

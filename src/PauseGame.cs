@@ -43,9 +43,9 @@ public class PauseGame : MonoBehaviour {
 		// responding.
 		Time.timeScale=0;
 
-		// Example: view x 100 and Linie1 scale x 400 put both lines at 300 and RightPositioner at
-		// 500.
-		if(Application.levelCount==2)
+		// In Survival (scene 4) the sliders follow the view. Example: view x 100 and Linie1 scale x
+		// 400 put both lines at 300 and RightPositioner at 500.
+		if(Application.loadedLevel==4)
 		{
 			GameObject sound=GameObject.Find("Sound");
 			sound.transform.position=new Vector2(OT.view.position.x, sound.transform.position.y);

@@ -81,9 +81,9 @@ public class ResumeGame : MonoBehaviour {
 			if(obj.name.StartsWith("a_"))
 				obj.GetComponent<Renderer>().enabled=true;
 		}
-		// Distances of the skulls from the left positioner
+		// Distances of the skulls from the left positioner, in Survival (scene 4)
 
-		if(Application.levelCount==2)
+		if(Application.loadedLevel==4)
 		{
 			GameObject left=GameObject.Find("LeftPositioner");
 			GameObject skull1=GameObject.Find("Skull1");

@@ -344,14 +344,23 @@ public class JobTests
 	public void J11_PauseMenuMusicSliderSetsTheMusicVolume()
 	{
 		World.Load("Survival");
+		Host.Hold("leftClick");
+		Host.Wait(0.5f);
+		Host.Release();
+		float view = OT.view.position.x;
 		Host.Tap("Pause");
+		Assert.Equal(view, Host.Sprite("LeftPositioner").position.x);
 		Host.Tap("Music");
 		Assert.True(World.Visible("Skull1"));
 		Assert.False(World.Visible("Skull2"));
-		Host.Drag("Skull1", World.Pixel(-75, -140));
+		Host.Drag("Skull1", World.Pixel(view + 75, 40));
 		Assert.Equal(0.25f, SoundControl.musicVolume);
 		Assert.Equal(0.25f, World.Sound("Music").volume);
 		Assert.Equal(1f, SoundControl.soundVolume);
+		Host.Tap("Resume");
+		Host.Tap("Pause");
+		Host.Tap("Music");
+		Assert.Equal(view + 75, Host.Sprite("Skull1").position.x);
 	}
 
 	[Fact]

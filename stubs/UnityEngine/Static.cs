@@ -80,7 +80,6 @@ namespace UnityEngine
 		public static RuntimePlatform platform = RuntimePlatform.Android;
 
 		public static int loadedLevel { get { return Engine.buildOrder.IndexOf(Engine.scene); } }
-		public static int levelCount { get { return Engine.buildOrder.Count; } }
 
 		public static void LoadLevel(string name) { Engine.Load(name); }
 		public static void LoadLevel(int index) { Engine.Load(Engine.buildOrder[index]); }
