@@ -118,6 +118,8 @@ public static class Host
 			return;
 		if ((w[0] == "tap" || w[0] == "hold") && w.Length == 2 && Sprite(rest) == null)
 			Console.WriteLine("no sprite " + rest);
+		else if (w[0] == "drag" && w.Length == 4 && Sprite(w[1]) == null)
+			Console.WriteLine("no sprite " + w[1]);
 		else if (w[0] == "call" && w.Length == 3 && GameObject.Find(w[1]) == null)
 			Console.WriteLine("no object " + w[1]);
 		else if (w[0] == "tap" && w.Length == 3 && float.TryParse(w[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float x))
