@@ -43,7 +43,7 @@ public class Om : MonoBehaviour
 		if(_flipAfter > 18)
 		{
 			sprite.transform.Rotate(0,180,0);
-			((HorizontalMovement)_mov).FlipMovement();
+			_mov.FlipMovement();
 		}
 	}
 
@@ -122,7 +122,7 @@ public class Om : MonoBehaviour
 		// Next turn comes after 1..19 seconds.
 		_flipAfter = Random.Range(1,20);
 		_timer = 0;	
-		((HorizontalMovement)_mov).FlipMovement();
+		_mov.FlipMovement();
 		sprite.transform.Rotate(0,180,0);
 	}
 

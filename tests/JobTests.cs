@@ -219,6 +219,10 @@ public class JobTests
 		OTSprite walker = World.Create("Om2", 1950, -130);
 		Host.Frames(1);
 		Assert.DoesNotContain(walker.GetComponent<Om>(), World.All<Om>());
+		OTSprite climber = OT.CreateSprite("Om4");
+		climber.GetComponent<Om>().Movement = MovementType.Vertical;
+		Host.Frames(1);
+		climber.GetComponent<Om>().Flip();
 	}
 
 	[Fact]
