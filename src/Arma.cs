@@ -34,7 +34,7 @@ public class Arma : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		enabled = true;
-		OTSprite _sp = (OTSprite)GetComponent<OTSprite>();
+		OTSprite _sp = GetComponent<OTSprite>();
 		on = true;
 		waitActiveGun = false;
 		setSound();

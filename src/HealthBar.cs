@@ -23,12 +23,12 @@ public class HealthBar : MonoBehaviour {
 	 **/
 	// Use this for initialization
 	void Start () {
-		sp = (OTSprite)GetComponent<OTSprite>();
+		sp = GetComponent<OTSprite>();
 		AT = gameObject.GetComponent<AnimatedTextureExtendedUV> ();
 		if (selector == 1) {
-			p = (Player)_sprite.gameObject.GetComponent<Player>();
+			p = _sprite.gameObject.GetComponent<Player>();
 		} else {
-			z = (Zombie)_sprite.gameObject.GetComponent<Zombie>();
+			z = _sprite.gameObject.GetComponent<Zombie>();
 		}
 
 	}

@@ -7,8 +7,8 @@ using UnityEngine;
 public class Om : MonoBehaviour
 {
 	/// <summary>
-	/// Must be Horizontal whenever a flip happens, since flips cast the movement to
-	/// HorizontalMovement.
+	/// Must not be StandingStill whenever a flip happens, since flips turn the movement
+	/// around.
 	/// </summary>
 	public MovementType Movement;
 	private IMovement _mov;

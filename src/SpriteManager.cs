@@ -71,7 +71,7 @@ public class SpriteManager
 		{
 			// An object with this tag but no OTSprite gives null here, and SetupSprite then
 			// throws.
-			OTSprite spr = (OTSprite)obj.GetComponent<OTSprite>();
+			OTSprite spr = obj.GetComponent<OTSprite>();
 			SetupSprite(spr, depth);
 		}
 	}

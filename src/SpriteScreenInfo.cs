@@ -30,7 +30,7 @@ public class SpriteScreenInfo : MonoBehaviour {
 		// Builds a new manager for each sprite, reading the view size again each time.
 		if (AutoSetup) {		
 			SpriteManager manager = new SpriteManager();
-			OTSprite sprite = gameObject.GetComponent<OTSprite>() as OTSprite;
+			OTSprite sprite = gameObject.GetComponent<OTSprite>();
 			manager.SetupSprite(sprite, Depths.GetDepth(AutoSetupDepth));
         }
     }

@@ -49,7 +49,7 @@ public class Tinta : MonoBehaviour {
 		if (_init) {
 			_init = false;
 			if(transform.position.x > 0 && moving) {
-				((HorizontalMovement)_mov).FlipMovement ();
+				_mov.FlipMovement ();
 			}
 			
 			
@@ -142,11 +142,11 @@ public class Tinta : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Called only while moving is true, which only Horizontal sets, so the cast holds. Turning
+	/// Called only while moving is true, which only Horizontal sets. Turning
 	/// also makes the target visible and untouched again.
 	/// </summary>
 	public void Flip() {
-		((HorizontalMovement)_mov).FlipMovement ();
+		_mov.FlipMovement ();
 		sprite.transform.Rotate (0, 180, 0);
 		UnTouchedTarget();
 		MakeVisible();
