@@ -144,7 +144,7 @@ public class Arma : MonoBehaviour {
 			yield return new WaitForSeconds(0.2f);
 		AT.rowNumber = 0;
 		waitActiveGun = true;
-		OTSound reload = new OTSound (_soundReload).Play().Loop().Duration(shootingRate - 0.2f).Volume(SoundControl.soundVolume);
+		new OTSound (_soundReload).Play().Loop().Duration(shootingRate - 0.2f).Volume(SoundControl.soundVolume);
 			yield return new WaitForSeconds(shootingRate - 0.2f);
 		down = true;
 		_cnt = 0;

@@ -186,7 +186,7 @@ public class ArmaAutomata :  MonoBehaviour {
 		// Cleared here and set again when the reload ends, so one reload runs at a time.
 		if(_goReload)
 		{
-			OTSound reload = new OTSound (_soundReload).Play().Loop().Duration(reloadTime).Volume(SoundControl.soundVolume);
+			new OTSound (_soundReload).Play().Loop().Duration(reloadTime).Volume(SoundControl.soundVolume);
 			_goReload = false;
 		}
 

@@ -11,8 +11,7 @@ public class KeepInTheMiddle : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Follows the view horizontally each frame while keeping its own height.
-		Vector2 pos = new Vector2 (OT.view.position.x, transform.position.y);
-		transform.position = pos;
+		transform.position = new Vector2 (OT.view.position.x, transform.position.y);
 	}
 
 	private void onMouseDown() {

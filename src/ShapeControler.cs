@@ -33,40 +33,40 @@ public class ShapeControler : MonoBehaviour {
 			DestroyShape();
 			// The sprite is created and not kept. Levels outside 0-56 create nothing and do not
 			// destroy the old shape.
-			OTSprite shape = OT.CreateSprite("S_DesertEagle");
+			OT.CreateSprite("S_DesertEagle");
 		}
 		else if(indexLevel > 2 && indexLevel < 7) {
 			DestroyShape();
-			OTSprite shape = OT.CreateSprite("S_Shotgun");
+			OT.CreateSprite("S_Shotgun");
 		}
 		else if(indexLevel > 6 && indexLevel < 12) {
 			DestroyShape();
-			OTSprite shape = OT.CreateSprite("S_Mp5");
+			OT.CreateSprite("S_Mp5");
 		}
 			
 		else if(indexLevel > 11 && indexLevel < 18) {
 			DestroyShape();
-			OTSprite shape = OT.CreateSprite("S_Uzi");
+			OT.CreateSprite("S_Uzi");
 		}
 		else if(indexLevel > 17 && indexLevel < 25) {
 			DestroyShape();
-			OTSprite shape = OT.CreateSprite("S_Ak-47");
+			OT.CreateSprite("S_Ak-47");
 		}
 		else if(indexLevel > 24 && indexLevel < 33) {
 			DestroyShape();
-			OTSprite shape = OT.CreateSprite("S_M-16");
+			OT.CreateSprite("S_M-16");
 		}
 		else if(indexLevel > 32 && indexLevel < 41) {
 			DestroyShape();
-			OTSprite shape = OT.CreateSprite("S_Sterling");
+			OT.CreateSprite("S_Sterling");
 		}
 		else if(indexLevel > 40 && indexLevel < 49) {
 			DestroyShape();
-			OTSprite shape = OT.CreateSprite("S_Desintegrator");
+			OT.CreateSprite("S_Desintegrator");
 		}
 		else if(indexLevel > 48 && indexLevel < 57) {
 			DestroyShape();
-			OTSprite shape = OT.CreateSprite("S_MiniGun");
+			OT.CreateSprite("S_MiniGun");
 		}
 	}
 }
