@@ -25,7 +25,7 @@ public class Arma : MonoBehaviour {
 	public string _soundReload;
 	public float shootingRate;
 	public int guns;
-	public static int _gunConuter;
+	public static int _gunCounter;
 	private float _sizer;
 	private float _cnt;
 	private float originalPoz;
@@ -38,9 +38,9 @@ public class Arma : MonoBehaviour {
 		on = true;
 		waitActiveGun = false;
 		setSound();
-		_gunConuter = 0;
+		_gunCounter = 0;
 		areGuns = true;
-		// The clip size becomes a zero-based limit, so _gunConuter > guns fires after guns+1
+		// The clip size becomes a zero-based limit, so _gunCounter > guns fires after guns+1
 		// clicks. For example, with 6 in the inspector the limit is 5.
 		guns = guns - 1;
 		AT = gameObject.GetComponent<AnimatedTextureExtendedUV> ();
@@ -57,8 +57,8 @@ public class Arma : MonoBehaviour {
 			_mousePos = Input.mousePosition;
 
 			// The counter is static and shared by every Arma; each click counts a shot.
-			_gunConuter++;
-			if(_gunConuter > guns)
+			_gunCounter++;
+			if(_gunCounter > guns)
 			{
 				areGuns = false;
 				// Skips the shot while a reload is already running or while top.topA is set.
@@ -140,7 +140,7 @@ public class Arma : MonoBehaviour {
 
 		AT.rowNumber = 1;
 		// The firing frame column is picked by the shot count, so it is -1 if the count is 0.
-		AT.colNumber = _gunConuter - 1;
+		AT.colNumber = _gunCounter - 1;
 			yield return new WaitForSeconds(0.2f);
 		AT.rowNumber = 0;
 		waitActiveGun = true;
@@ -148,7 +148,7 @@ public class Arma : MonoBehaviour {
 			yield return new WaitForSeconds(shootingRate - 0.2f);
 		down = true;
 		_cnt = 0;
-		_gunConuter = 0;
+		_gunCounter = 0;
 		areGuns = true;
 		waitActiveGun = false;
 	}

@@ -165,7 +165,7 @@ public class Tinta : MonoBehaviour {
 	/// Restores the stored depth as z and shows the target. This needs the FromUnderground
 	/// appearance.
 	/// </summary>
-	public void ResetAppeareance() {
+	public void ResetAppearance() {
 		transform.position = new Vector3 (transform.position.x, transform.position.y, depth);
 		GetComponent<Renderer>().enabled = true;
 		UnTouchedTarget();

@@ -13,7 +13,7 @@ public class TrainingLevel : MonoBehaviour {
 		{
 			if (tinta.Appearance == AppearanceType.FromUnderground && !tinta.GetComponent<Renderer>().enabled)
 			{
-				tinta.ResetAppeareance();
+				tinta.ResetAppearance();
 			}
 		}
 	}

@@ -23,13 +23,13 @@ public class WannaQuit : MonoBehaviour {
 			// Taps outside the pause state are ignored.
 			if (PauseGame.pause) {
 				
-				wantoQuit();
+				wantToQuit();
 				
 			}
 		}
 	}
 
-	void wantoQuit(){
+	void wantToQuit(){
 		
 		// Only OTSprite objects are searched; others with these names stay as they are.
 		OTSprite[] GOs = FindObjectsOfType(typeof(OTSprite)) as OTSprite[];

@@ -183,7 +183,7 @@ public class RuleTests
 		Assert.NotEqual(rest, gun.position.y);
 		Host.Wait(1);
 		Assert.False(Arma.waitActiveGun);
-		Assert.Equal(0, Arma._gunConuter);
+		Assert.Equal(0, Arma._gunCounter);
 		Assert.Equal(rest, gun.position.y);
 	}
 
