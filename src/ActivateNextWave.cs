@@ -50,8 +50,8 @@ public class ActivateNextWave : MonoBehaviour {
 			if (gun == null)
 				gun = FindObjectOfType(typeof(ArmaAutomata)) as ArmaAutomata;
 			game.enableGun(gun.name);
-			Game.aud2.Idle();
-			Game.aud1.Play();
+			Game.march.Idle();
+			Game.music.Play();
 			Time.timeScale = 1;
 			Invoke("activateGun", 0.2f);
 		}

@@ -23,7 +23,7 @@ public class DragSkullInGame : DragSkull {
 		if (name.Contains("1"))
 		{
 			SoundControl.musicVolume = soundLevel;
-			Game.aud1.Volume(soundLevel);
+			Game.music.Volume(soundLevel);
 		}
 		else
 		{

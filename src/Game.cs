@@ -12,7 +12,7 @@ public class Game : MonoBehaviour {
 	private OTSprite _sprite;
 	
 	public int indexLevel=1;
-	private int killTargetMoving;
+	private int waveLength;
 	private int appearanceRateMoving;
 	private int appearanceRateStanding;
 	private int appearanceRateOameni;
@@ -24,8 +24,8 @@ public class Game : MonoBehaviour {
 	/// Names of the HUD sprites that are hidden and stop taking input between waves.
 	/// </summary>
 	private string[] _hud = {"leftClick", "rightClick", "Pause", "Ceas", "TimeBack", "HealthBar", "HealthSign", "ScoreSign"};
-	public static OTSound aud1;
-	public static OTSound aud2;
+	public static OTSound music;
+	public static OTSound march;
 	private bool firstStart = true;
 	private bool waitActive = false;
 	public ScoreOnHUDManager scoreManager;
@@ -35,12 +35,12 @@ public class Game : MonoBehaviour {
 
 	void Start() {
 		Scor.gameObject.SetActive (true);
-		aud1 = SoundControl.GetMusic ("Music");
-		aud1.Volume (SoundControl.musicVolume);
+		music = SoundControl.GetMusic ("Music");
+		music.Volume (SoundControl.musicVolume);
 
-		aud2 = SoundControl.GetMusic ("Mars");
-		aud2.Volume (SoundControl.musicVolume);
-		aud2.Idle ();
+		march = SoundControl.GetMusic ("Mars");
+		march.Volume (SoundControl.musicVolume);
+		march.Idle ();
 
 		// A zero from the inspector starts a new game at level 1. Any other value loads the saved
 		// level, and that is 0 if nothing was saved.
@@ -54,9 +54,9 @@ public class Game : MonoBehaviour {
 		if (arma != null) {
 			arma.GetComponent<Renderer>().enabled=true;
 		} else {
-			ArmaAutomata Aarma = FindObjectOfType (typeof(ArmaAutomata)) as ArmaAutomata;		
+			ArmaAutomata armaAutomata = FindObjectOfType (typeof(ArmaAutomata)) as ArmaAutomata;		
 			// Assumes one of the two weapon types exists, otherwise this throws.
-			Aarma.GetComponent<Renderer>().enabled=true;
+			armaAutomata.GetComponent<Renderer>().enabled=true;
 		}
 
 		initSpawner ();
@@ -70,7 +70,7 @@ public class Game : MonoBehaviour {
 				if (spawner != null) {
 					spawner.rate=appearanceRateMoving;
 					spawner.zombieCounter=0;
-					spawner.numberOf=killTargetMoving;
+					spawner.numberOf=waveLength;
 				}
 			}
 			if(sprite.name.Equals("SpawnerJumatati"))
@@ -107,10 +107,10 @@ public class Game : MonoBehaviour {
 		// The wave length is counted down in whole seconds.
 		bar.timeLeft = bar.origTime - (int)_survivalTime;
 		bar.minusTime ();
-		// killTargetMoving is the wave length in seconds here. The waitActive flag makes this run
+		// waveLength counts seconds, as _survivalTime does. The waitActive flag makes this run
 		// only once per wave.
-		if (killTargetMoving < _survivalTime && waitActive == false) {
-			aud1.Idle();
+		if (waveLength < _survivalTime && waitActive == false) {
+			music.Idle();
 			GameObject zomb = GameObject.Find("Spawner");
 			GameObject jum = GameObject.Find("SpawnerJumatati");
 			GameObject om = GameObject.Find("SpawnerOameni");
@@ -240,84 +240,84 @@ public class Game : MonoBehaviour {
 	{
 		if (indexLevel >= 0 && indexLevel < 3) {
 			_survivalTime = 0;
-			killTargetMoving = 30;
+			waveLength = 30;
 			GameObject ceas = GameObject.Find("TimeBack");
 			TimeLeftBar bar = ceas.GetComponent<TimeLeftBar>();
-			bar.origTime = killTargetMoving ;
+			bar.origTime = waveLength ;
 			appearanceRateMoving = 9;
 			appearanceRateStanding = 10;
 			appearanceRateOameni = 40;
 		} else if (indexLevel > 2 && indexLevel < 7) {
 			_survivalTime = 0;
-			killTargetMoving = 35;
+			waveLength = 35;
 			GameObject ceas = GameObject.Find("TimeBack");
 			TimeLeftBar bar = ceas.GetComponent<TimeLeftBar>();
-			bar.origTime = killTargetMoving ;
+			bar.origTime = waveLength ;
 			appearanceRateMoving = 8;
 			appearanceRateStanding = 9;
 			appearanceRateOameni = 40;
 		} else if (indexLevel > 6 && indexLevel < 12) {
 			_survivalTime = 0;
-			killTargetMoving = 40;
+			waveLength = 40;
 			GameObject ceas = GameObject.Find("TimeBack");
 			TimeLeftBar bar = ceas.GetComponent<TimeLeftBar>();
-			bar.origTime = killTargetMoving ;
+			bar.origTime = waveLength ;
 			appearanceRateMoving = 7;
 			appearanceRateStanding = 8;
 			appearanceRateOameni = 40;
 		} else if (indexLevel > 11 && indexLevel < 18) {
 			_survivalTime = 0;
-			killTargetMoving = 40;
+			waveLength = 40;
 			GameObject ceas = GameObject.Find("TimeBack");
 			TimeLeftBar bar = ceas.GetComponent<TimeLeftBar>();
-			bar.origTime = killTargetMoving ;
+			bar.origTime = waveLength ;
 			appearanceRateMoving = 6;
 			appearanceRateStanding = 7;
 			appearanceRateOameni = 30;
 		} else if (indexLevel > 17 && indexLevel < 25) {
 			_survivalTime = 0;
-			killTargetMoving = 50;
+			waveLength = 50;
 			GameObject ceas = GameObject.Find("TimeBack");
 			TimeLeftBar bar = ceas.GetComponent<TimeLeftBar>();
-			bar.origTime = killTargetMoving ;
+			bar.origTime = waveLength ;
 			appearanceRateMoving = 5;
 			appearanceRateStanding = 10;
 			appearanceRateOameni = 25;
 		} else if (indexLevel > 24 && indexLevel < 33) {
 			_survivalTime = 0;
-			killTargetMoving = 55;
+			waveLength = 55;
 			GameObject ceas = GameObject.Find("TimeBack");
 			TimeLeftBar bar = ceas.GetComponent<TimeLeftBar>();
-			bar.origTime = killTargetMoving ;
+			bar.origTime = waveLength ;
 			appearanceRateMoving = 5;
 			appearanceRateStanding = 10;
 			appearanceRateOameni = 25;
 		} else if (indexLevel > 32 && indexLevel < 41) {
 			_survivalTime = 0;
-			killTargetMoving = 60;
+			waveLength = 60;
 			GameObject ceas = GameObject.Find("TimeBack");
 			TimeLeftBar bar = ceas.GetComponent<TimeLeftBar>();
-			bar.origTime = killTargetMoving ;
+			bar.origTime = waveLength ;
 			appearanceRateMoving = 7;
 			appearanceRateStanding = 10;
 			appearanceRateOameni = 15;
 		}else if(indexLevel > 40 && indexLevel < 49)
 		{
 			_survivalTime = 0;
-			killTargetMoving = 65;
+			waveLength = 65;
 			GameObject ceas = GameObject.Find("TimeBack");
 			TimeLeftBar bar = ceas.GetComponent<TimeLeftBar>();
-			bar.origTime = killTargetMoving ;
+			bar.origTime = waveLength ;
 			appearanceRateMoving = 3;
 			appearanceRateStanding = 5;
 			appearanceRateOameni = 15;
 		}else if(indexLevel > 48)
 		{
 			_survivalTime = 0;
-			killTargetMoving = 70;
+			waveLength = 70;
 			GameObject ceas = GameObject.Find("TimeBack");
 			TimeLeftBar bar = ceas.GetComponent<TimeLeftBar>();
-			bar.origTime = killTargetMoving ;
+			bar.origTime = waveLength ;
 			appearanceRateMoving = 2;
 			appearanceRateStanding = 3;
 			appearanceRateOameni = 10;
@@ -355,7 +355,7 @@ public class Game : MonoBehaviour {
 				if (spawner != null) {
 					spawner.rate=appearanceRateMoving;
 					spawner.zombieCounter=0;
-					spawner.numberOf=killTargetMoving;
+					spawner.numberOf=waveLength;
 				}
 			}
 			if(sprite.name.Equals("SpawnerJumatati"))
@@ -390,8 +390,8 @@ public class Game : MonoBehaviour {
 	{
 		if (waitActive == false)
 						return;
-		aud1.Idle ();
-		aud2.Play ();
+		music.Idle ();
+		march.Play ();
 		OTSprite[] s = FindObjectsOfType(typeof(OTSprite)) as OTSprite[];
 		foreach (OTSprite sprite in s) {			
 			if(sprite.name.StartsWith("s_"))

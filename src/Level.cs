@@ -76,16 +76,16 @@ public class Level : MonoBehaviour {
 				spawn.numberOf = killTargetMoving;
 			}
 
-			OTSprite spriteMAN = OT.CreateSprite ("SpawnerJumatati");
-			SpawnerJumatati spawnMAN = spriteMAN.gameObject.GetComponent<SpawnerJumatati> ();
-			if (spawnMAN != null) {
-				spawnMAN.rate = appearanceRateStanding;
+			OTSprite spriteJumatati = OT.CreateSprite ("SpawnerJumatati");
+			SpawnerJumatati spawnJumatati = spriteJumatati.gameObject.GetComponent<SpawnerJumatati> ();
+			if (spawnJumatati != null) {
+				spawnJumatati.rate = appearanceRateStanding;
 			}
 
-			OTSprite spriteOMEN = OT.CreateSprite ("SpawnerOameni");
-			SpawnerOameni spawnOMEN = spriteOMEN.gameObject.GetComponent<SpawnerOameni> ();
-			if (spawnOMEN != null) {
-				spawnOMEN.rate = appearanceRateOameni;
+			OTSprite spriteOameni = OT.CreateSprite ("SpawnerOameni");
+			SpawnerOameni spawnOameni = spriteOameni.gameObject.GetComponent<SpawnerOameni> ();
+			if (spawnOameni != null) {
+				spawnOameni.rate = appearanceRateOameni;
 			}
 
 		}

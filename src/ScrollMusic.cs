@@ -3,7 +3,7 @@ using UnityEngine;
 public class ScrollMusic : MonoBehaviour
 {
 	private OTSprite _sprite;
-	private string[] _onPause={"Skull1","Linie1","LeftPositioner","RightPositioner"};
+	private string[] _onMusic={"Skull1","Linie1","LeftPositioner","RightPositioner"};
 	private bool move=true;
 
 	void Start ()
@@ -26,7 +26,7 @@ public class ScrollMusic : MonoBehaviour
 			_sprite.position=new Vector2(transform.position.x -_sprite.transform.localScale.x,transform.position.y);
 			foreach(OTSprite _obj in _object)
 			{
-				foreach(string _s in _onPause)
+				foreach(string _s in _onMusic)
 				{
 					if(_obj.name.Equals(_s))
 					{
@@ -38,8 +38,8 @@ public class ScrollMusic : MonoBehaviour
 					}
 				}
 			}
-			DragSkullInGame[] _skin=(DragSkullInGame[])FindObjectsOfType(typeof(DragSkullInGame));
-			foreach(DragSkullInGame _drag in _skin)
+			DragSkullInGame[] _skulls=(DragSkullInGame[])FindObjectsOfType(typeof(DragSkullInGame));
+			foreach(DragSkullInGame _drag in _skulls)
 			{
 				if(_drag.name.Equals("Skull1"))
 				{

@@ -3,7 +3,7 @@ using UnityEngine;
 public class ScrollSound : MonoBehaviour
 {
 	private OTSprite _sprite;
-	private string[] _onPause={"Skull2","Linie2","LeftPositioner","RightPositioner"};
+	private string[] _onMusic={"Skull2","Linie2","LeftPositioner","RightPositioner"};
 	private bool move=true;
 
 	void Start ()
@@ -25,7 +25,7 @@ public class ScrollSound : MonoBehaviour
 			_sprite.position=new Vector2(transform.position.x -_sprite.transform.localScale.x,transform.position.y);
 			foreach(OTSprite _obj in _object)
 			{
-				foreach(string _s in _onPause)
+				foreach(string _s in _onMusic)
 				{
 					if(_obj.name.Equals(_s))
 					{
@@ -37,8 +37,8 @@ public class ScrollSound : MonoBehaviour
 					}
 				}
 			}
-			DragSkullInGame[] _skin=(DragSkullInGame[])FindObjectsOfType(typeof(DragSkullInGame));
-			foreach(DragSkullInGame _drag in _skin)
+			DragSkullInGame[] _skulls=(DragSkullInGame[])FindObjectsOfType(typeof(DragSkullInGame));
+			foreach(DragSkullInGame _drag in _skulls)
 			{
 				if(_drag.name.Equals("Skull2"))
 				{

@@ -169,22 +169,22 @@ public class Zombie : Enemy
 			if(sprite.depth == 4) {
 
 
-				OTSprite prev;
+				OTSprite front;
 				if(sprite.name.Contains("al2") || sprite.name.Contains("al3") || sprite.name.Contains("al4") || sprite.name.Contains("al5")) {
 					
-					prev = OT.CreateSpriteAt ("ZombieFata1", sprite.position);
+					front = OT.CreateSpriteAt ("ZombieFata1", sprite.position);
 				}
 				else if (sprite.name.Contains("al6") || sprite.name.Contains("al7") || sprite.name.Contains("al8") || sprite.name.Contains("al9") || sprite.name.Contains("al10")) {
-					prev = OT.CreateSpriteAt ("ZombieFata3", sprite.position);
+					front = OT.CreateSpriteAt ("ZombieFata3", sprite.position);
 				}
 				else if (sprite.name.Contains("al11") || sprite.name.Contains("al12") || sprite.name.Contains("al13") || sprite.name.Contains("al14") || sprite.name.Contains("al15")) {
-					prev = OT.CreateSpriteAt ("ZombieFata2", sprite.position);
+					front = OT.CreateSpriteAt ("ZombieFata2", sprite.position);
 				}
 				else {
-					prev = OT.CreateSpriteAt ("ZombieFata1", sprite.position);
+					front = OT.CreateSpriteAt ("ZombieFata1", sprite.position);
 				}
 
-				Zombie z = prev.gameObject.GetComponent<Zombie>();
+				Zombie z = front.gameObject.GetComponent<Zombie>();
 				
 				// Health carries over, so the replacement is not healed.
 				z.currentHealth = this.currentHealth;
@@ -265,10 +265,10 @@ public class Zombie : Enemy
 	/// </summary>
 	public override void Die() {
 
-		OTSprite testSPL = OT.CreateSprite ("SplashZombie");
-		testSPL.position = new Vector2 (sprite.position.x,sprite.position.y);
-		testSPL.size = new Vector2 (sprite.transform.localScale.x * 1.7f, sprite.transform.localScale.y * 1.7f); 
-		testSPL.depth = sprite.depth;
+		OTSprite splash = OT.CreateSprite ("SplashZombie");
+		splash.position = new Vector2 (sprite.position.x,sprite.position.y);
+		splash.size = new Vector2 (sprite.transform.localScale.x * 1.7f, sprite.transform.localScale.y * 1.7f); 
+		splash.depth = sprite.depth;
 
 		if (sprite.name.StartsWith ("zombiest")) {
 			SpawnerJumatati.positions[posNr] = 0;
@@ -289,10 +289,10 @@ public class Zombie : Enemy
 	/// </summary>
 	public void Die2() {
 		
-		OTSprite test = OT.CreateSprite ("PuffAnimation");
-		test.depth = sprite.depth;
-		test.position = new Vector2 (sprite.position.x,sprite.position.y);
-		test.size = new Vector2 (sprite.transform.localScale.x * 0.8f, sprite.transform.localScale.y * 0.8f); 
+		OTSprite puff = OT.CreateSprite ("PuffAnimation");
+		puff.depth = sprite.depth;
+		puff.position = new Vector2 (sprite.position.x,sprite.position.y);
+		puff.size = new Vector2 (sprite.transform.localScale.x * 0.8f, sprite.transform.localScale.y * 0.8f); 
 		if (sprite.name.StartsWith ("zombiest")) {
 			SpawnerJumatati.positions[posNr] = 0;
 		}
