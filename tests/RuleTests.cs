@@ -4,11 +4,11 @@ using SimpleSpritePacker;
 using UnityEngine;
 using Xunit;
 
-// The helpers of J18, then the rules and branches that the jobs rest on.
+// The effects and helpers, then the rules and branches that the game rests on.
 public class RuleTests
 {
 	[Fact]
-	public void J18_EffectsAndHelpers()
+	public void EffectsAndHelpers()
 	{
 		World.Load("Survival");
 		GameObject parent = new GameObject("ArrowParent");
@@ -49,7 +49,7 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void J18_MakersAndMovers()
+	public void MakersAndMovers()
 	{
 		World.Load("Shop");
 		OT.Prototype("cube");

@@ -6,11 +6,11 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// One test a job of JOBS.md, driven through the scenes of the start as a player would.
-public class JobTests
+// One test for each thing the game does, driven through the scenes of the start as a player would.
+public class PlayTests
 {
 	[Fact]
-	public void J1_FirstLaunchStartsTheServicesAndGoesToTraining()
+	public void FirstLaunchStartsTheServicesAndGoesToTraining()
 	{
 		World.Load("Intro");
 		Assert.Equal(1, PlayerPrefs.GetInt("FirstLaunch"));
@@ -23,7 +23,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J1_IntroButtonsAndTheStoredMusicVolume()
+	public void IntroButtonsAndTheStoredMusicVolume()
 	{
 		World.Load("Intro", ("FirstLaunch", 1), ("musicVol", 0.25f));
 		Assert.Equal(0.25f, World.Sound("Intro").volume);
@@ -40,7 +40,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J2_BackgroundCoversTheScreenSpritesArePlacedAndBackQuits()
+	public void BackgroundCoversTheScreenSpritesArePlacedAndBackQuits()
 	{
 		World.Load("Intro");
 		OTSprite background = Host.Sprite("Background");
@@ -61,7 +61,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J3_MenuButtonsResetTheirStateAndLoadTheirLevels()
+	public void MenuButtonsResetTheirStateAndLoadTheirLevels()
 	{
 		World.Load("GameMenu");
 		Player.score = 50;
@@ -84,7 +84,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J4_WaveEndsInTheMenuAndNextStartsTheNextLevel()
+	public void WaveEndsInTheMenuAndNextStartsTheNextLevel()
 	{
 		World.Load("Survival", ("savedLevel", 2));
 		Game game = World.Find<Game>();
@@ -122,7 +122,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J5_SpawnersFillTheirSlotsAndLevelMakesThem()
+	public void SpawnersFillTheirSlotsAndLevelMakesThem()
 	{
 		Array.Fill(SpawnerJumatati.positions, 1);
 		World.Load("Survival");
@@ -155,7 +155,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J6_ZombieStepsLanesTurnsToTheFrontTakesTheGunsDamageAndDies()
+	public void ZombieStepsLanesTurnsToTheFrontTakesTheGunsDamageAndDies()
 	{
 		World.Load("Survival", ("savedLevel", 3));
 		OTSprite sprite = World.Create("ZombieSurvival2", 0, -120);
@@ -202,7 +202,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J7_ShotBystanderScreamsAndCostsFourTimesTheLevel()
+	public void ShotBystanderScreamsAndCostsFourTimesTheLevel()
 	{
 		World.Load("Survival", ("savedLevel", 3));
 		Player.score = 20;
@@ -226,7 +226,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J8_TapHitsTheNearestTargetAtMostEveryFifthOfASecond()
+	public void TapHitsTheNearestTargetAtMostEveryFifthOfASecond()
 	{
 		World.Load("Survival", ("savedLevel", 3));
 		OTSprite near = World.Create("ZombieSurvival2", 0, -120);
@@ -264,7 +264,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J9_FrontZombieTakesALifeEveryFourSecondsUntilGameOver()
+	public void FrontZombieTakesALifeEveryFourSecondsUntilGameOver()
 	{
 		World.Load("Survival", ("savedLevel", 3));
 		Player.currentHealth = 2;
@@ -289,7 +289,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J10_PauseFreezesTheGameAsksBeforeQuittingAndResumes()
+	public void PauseFreezesTheGameAsksBeforeQuittingAndResumes()
 	{
 		World.Load("Survival");
 		new OTSound("Colt reload").Loop();
@@ -325,7 +325,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J11_SoundSceneSavesTheVolumesAndTheIntroMusicFollows()
+	public void SoundSceneSavesTheVolumesAndTheIntroMusicFollows()
 	{
 		World.Load("Sound", ("FirstLaunch", 1));
 		Host.Drag("Skull1", World.Pixel(-100, 100));
@@ -345,7 +345,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J11_PauseMenuMusicSliderSetsTheMusicVolume()
+	public void PauseMenuMusicSliderSetsTheMusicVolume()
 	{
 		World.Load("Survival");
 		Host.Hold("leftClick");
@@ -368,7 +368,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J12_ArrowsAndTiltPanTheViewAndTheMarkersShowOffScreenZombies()
+	public void ArrowsAndTiltPanTheViewAndTheMarkersShowOffScreenZombies()
 	{
 		World.Load("Survival");
 		OTSprite gun = Host.Sprite("a_colt45");
@@ -403,7 +403,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J13_ScoreDigitsAndTheScoreText()
+	public void ScoreDigitsAndTheScoreText()
 	{
 		World.Load("Survival");
 		Host.Sprite("ScoreSign").GetComponent<ScoreOnHUDManager>().UpdateScore(305);
@@ -428,7 +428,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J14_GunTableLocksTheGunsNotYetReachedAndTheSilhouetteShowsTheNext()
+	public void GunTableLocksTheGunsNotYetReachedAndTheSilhouetteShowsTheNext()
 	{
 		World.Load("Survival", ("savedLevel", 12));
 		Assert.Equal(Host.Sprite("shapepoz").position, Host.Sprite("s_uzi").position);
@@ -450,7 +450,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J15_TrainingCountsHitsBringsTargetsBackAndEndsAtTwentyKills()
+	public void TrainingCountsHitsBringsTargetsBackAndEndsAtTwentyKills()
 	{
 		World.Load("Training");
 		Host.Wait(1.5f);
@@ -486,7 +486,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J16_SubmitScorePostsTheScoreAndShowsTheBoard()
+	public void SubmitScorePostsTheScoreAndShowsTheBoard()
 	{
 		World.Load("Survival");
 		Player.score = 42;
@@ -504,7 +504,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J17_EveryThirdReplayShowsAnInterstitial()
+	public void EveryThirdReplayShowsAnInterstitial()
 	{
 		World.Load("GameMenu");
 		for (int replay = 1; replay <= 3; replay++)
